@@ -6,14 +6,14 @@ namespace FenveZa.AlneVia.BackgroundView.MentorMP
     using System.Drawing;
     using System.Windows.Forms;
 
-    public class MentorBackgroundView : System.Windows.Forms.UserControl, AlneViaInterop.ICTSoftView
+    public class MentorBackgroundView : System.Windows.Forms.UserControl, CTSoftInterop.ICTSoftView
     {
-        private AlneViaInterop.ICTSoftDrive mDrive;
-        private AlneViaInterop.ICTSoftApplication mApp;
+        private CTSoftInterop.ICTSoftDrive mDrive;
+        private CTSoftInterop.ICTSoftApplication mApp;
         private bool mOnline;
-        private AlneViaInterop.AlneViaOption mOption1;
-        private AlneViaInterop.AlneViaOption mOption2;
-        private AlneViaInterop.AlneViaOption mOption3;
+        private CTSoftInterop.CTSoftOption mOption1;
+        private CTSoftInterop.CTSoftOption mOption2;
+        private CTSoftInterop.CTSoftOption mOption3;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox grpConfig;
         private System.Windows.Forms.Label labelTitle;
@@ -76,7 +76,7 @@ namespace FenveZa.AlneVia.BackgroundView.MentorMP
         }
 
         public event EventHandler CloseView;
-        public void Initialise(AlneViaInterop.ICTSoftApplication App, AlneViaInterop.ICTSoftDrive Drive,
+        public void Initialise(CTSoftInterop.ICTSoftApplication App, CTSoftInterop.ICTSoftDrive Drive,
             bool Online)
         {
             // keep a reference to the drive and app
