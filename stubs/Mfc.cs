@@ -70,7 +70,7 @@ public class CWnd : CCmdTarget
     public const int SW_HIDE = 0;
     public const int SW_SHOW = 5;
 
-    private static readonly Dictionary<IntPtr, CWnd> s_permanentMap = new Dictionary<IntPtr, CWnd>();
+    private static readonly Dictionary<Control, CWnd> s_permanentMap = new Dictionary<Control, CWnd>();
 
     /// <summary>The window behind this object, a WinForms control.</summary>
     public Control m_pWindow;
@@ -85,22 +85,27 @@ public class CWnd : CCmdTarget
 
     public static CWnd FromHandlePermanent(IntPtr hWnd)
     {
+        Control window = Control.FromHandle(hWnd);
         CWnd wnd;
-        return s_permanentMap.TryGetValue(hWnd, out wnd) ? wnd : null;
+        return window != null && s_permanentMap.TryGetValue(window, out wnd) ? wnd : null;
     }
 
     public void Attach(Control window)
     {
         m_pWindow = window;
-        window.HandleCreated += delegate { s_permanentMap[window.Handle] = this; };
-        if (window.IsHandleCreated)
-        {
-            s_permanentMap[window.Handle] = this;
-        }
+        s_permanentMap[window] = this;
         Form form = window as Form;
         if (form != null)
         {
-            form.FormClosed += delegate { SendDestroy(form); };
+            // Under Mono an MDI child is disposed before FormClosed, so the windows are destroyed as
+            // the form closes.
+            form.FormClosing += delegate(object sender, FormClosingEventArgs e)
+            {
+                if (!e.Cancel)
+                {
+                    SendDestroy(form);
+                }
+            };
         }
     }
 
@@ -200,18 +205,7 @@ public class CWnd : CCmdTarget
     /// <summary>Called as the window is destroyed, parents before children.</summary>
     protected internal virtual void OnDestroy()
     {
-        List<IntPtr> handles = new List<IntPtr>();
-        foreach (KeyValuePair<IntPtr, CWnd> entry in s_permanentMap)
-        {
-            if (entry.Value == this)
-            {
-                handles.Add(entry.Key);
-            }
-        }
-        foreach (IntPtr handle in handles)
-        {
-            s_permanentMap.Remove(handle);
-        }
+        s_permanentMap.Remove(m_pWindow);
     }
 
     public void DestroyWindow()
@@ -233,8 +227,8 @@ public class CWnd : CCmdTarget
 
     private static void SendDestroy(Control window)
     {
-        CWnd wnd = window.IsHandleCreated ? FromHandlePermanent(window.Handle) : null;
-        if (wnd != null)
+        CWnd wnd;
+        if (s_permanentMap.TryGetValue(window, out wnd))
         {
             wnd.OnDestroy();
         }

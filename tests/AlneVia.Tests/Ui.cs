@@ -61,6 +61,12 @@ internal static class Ui
         Run(delegate { step(); return 0; });
     }
 
+    /// <summary>A menu command, routed by the main frame.</summary>
+    public static int Command(uint nID)
+    {
+        return Run(() => Frame.SendMessage(CWnd.WM_COMMAND, nID, 0));
+    }
+
     public static CDrive Drive(int number)
     {
         return App.GetProject().m_Drives[number - 1];
