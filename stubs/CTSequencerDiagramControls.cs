@@ -34,8 +34,8 @@ namespace CTSequencerDiagramControls
         public CTSequenceEditorControl()
         {
             Settings = new CIndexerSettings();
+            Size = new Size(480, 360);
             m_Text.Dock = DockStyle.Fill;
-            m_Text.Font = new Font(FontFamily.GenericMonospace, 10f);
             Controls.Add(m_Text);
         }
 

@@ -392,6 +392,11 @@ public class CFrameWnd : CWnd
 
 public class CMDIChildWnd : CFrameWnd
 {
+    public CMDIChildWnd()
+    {
+        ((Form)m_pWindow).Activated += delegate { OnMDIActivate(true); };
+    }
+
     /// <summary>Called when this frame becomes the active MDI child.</summary>
     protected internal virtual void OnMDIActivate(bool bActivate)
     {
@@ -413,14 +418,6 @@ public class CMDIFrameWnd : CFrameWnd
         form.MainMenuStrip = m_Menu;
         form.Controls.Add(m_Menu);
         form.Size = new Size(1024, 768);
-        form.MdiChildActivate += delegate
-        {
-            CMDIChildWnd child = MDIGetActive();
-            if (child != null)
-            {
-                child.OnMDIActivate(true);
-            }
-        };
     }
 
     public void AppendMenu(string popup, uint nID, string text)

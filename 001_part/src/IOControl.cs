@@ -10,6 +10,11 @@ namespace FenveZa.AlneVia.IOControl
     /// </summary>
     public class CTIODisplayControl : ListBox
     {
+        public CTIODisplayControl()
+        {
+            Size = new Size(240, 320);
+        }
+
         public void SetStates(uint inputs, int outputs)
         {
             Items.Clear();
@@ -87,6 +92,7 @@ namespace FenveZa.AlneVia.IOControl
 
         public CtrlFaults()
         {
+            Size = new Size(420, 300);
             Controls.Add(m_Trips);
             Controls.Add(m_State);
             Controls.Add(m_Title);

@@ -151,7 +151,8 @@ public partial class CDlgIndexerControlPanel : CDialog
     protected override void OnCreate()
     {
         SetWindowText("Indexer control panel");
-        m_pWindow.ClientSize = new Size(320, 110);
+        ((Form)m_pWindow).StartPosition = FormStartPosition.Manual;
+        m_pWindow.Bounds = new Rectangle(700, 60, 320, 110);
         m_ControlHost.CreateManagedControl(new Rectangle(0, 0, 320, 110), this);
         m_OnlineOperation = new COnlineOperationControlWrapper(m_ControlHost.GetControl());
         m_ControlHost.GetControl().GoOfflineClicked += delegate { GoOffline(); };
@@ -217,7 +218,8 @@ public partial class CDlgIOUsedPanel : CDialog
     protected override void OnCreate()
     {
         SetWindowText("I/O used");
-        m_pWindow.ClientSize = new Size(260, 300);
+        ((Form)m_pWindow).StartPosition = FormStartPosition.Manual;
+        m_pWindow.Bounds = new Rectangle(700, 200, 320, 300);
         m_IOUsedControl.Dock = DockStyle.Fill;
         m_pWindow.Controls.Add(m_IOUsedControl);
     }

@@ -28,6 +28,16 @@ public class StartTests
     }
 
     [Fact]
+    public void SelectingADrivesFrameMakesItTheCurrentDrive()
+    {
+        foreach (CView view in new CView[] { Ui.View<CAffinityBackgroundView>(Resource.IDR_AFFINITYBACKGROUND, Ui.Drive(2)), Ui.View<CBackgroundView>(Resource.IDR_BACKGROUND, Ui.Drive(1)) })
+        {
+            Ui.Run(((Form)view.GetParent().m_pWindow).Activate);
+            Assert.Same(((CBaseDocument)view.GetDocument()).GetDrive(), Ui.App.GetProject().GetDrive());
+        }
+    }
+
+    [Fact]
     public void SetUICultureTakesAKnownCodeAndLeavesTheCultureForAnUnknownOne()
     {
         CultureInfo before = Thread.CurrentThread.CurrentUICulture;
