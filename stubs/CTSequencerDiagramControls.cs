@@ -41,12 +41,6 @@ namespace CTSequencerDiagramControls
 
         public CIndexerSettings Settings { get; private set; }
 
-        public string Sequence
-        {
-            get { return m_Text.Text; }
-            set { m_Text.Text = value; }
-        }
-
         /// <summary>Extra width of the steps, 0 to 2; any other value leaves it unchanged.</summary>
         public int ExtraWidth
         {

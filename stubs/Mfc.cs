@@ -62,7 +62,6 @@ public class COleControlSite
 
 public class CWnd : CCmdTarget
 {
-    public const uint WM_DESTROY = 0x0002;
     public const uint WM_CLOSE = 0x0010;
     public const uint WM_COMMAND = 0x0111;
     public const uint IDOK = 1;
@@ -135,7 +134,11 @@ public class CWnd : CCmdTarget
         {
             return false;
         }
-        IntPtr hWnd = m_pWindow.Handle;
+        // Reading Handle creates the window, which BeginInvoke needs.
+        if (m_pWindow.Handle == IntPtr.Zero)
+        {
+            return false;
+        }
         m_pWindow.BeginInvoke(new MethodInvoker(delegate
         {
             if (!m_pWindow.IsDisposed)
@@ -143,7 +146,7 @@ public class CWnd : CCmdTarget
                 WindowProc(message, wParam, lParam);
             }
         }));
-        return hWnd != IntPtr.Zero;
+        return true;
     }
 
     public int SendMessage(uint message, uint wParam, int lParam)

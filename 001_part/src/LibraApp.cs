@@ -105,9 +105,13 @@ public partial class CLibraApp : CWinApp, ICTSoftApplication
         return null;
     }
 
+    /// <summary>
+    /// The I/O used panel while it is open, else null.
+    /// </summary>
     public CDlgIOUsedPanel GetIOUsedPanel()
     {
-        return (CDlgIOUsedPanel)((CMainFrame)m_pMainWnd).m_pIOUsedPanel;
+        CDialog panel = ((CMainFrame)m_pMainWnd).m_pIOUsedPanel;
+        return panel != null && !panel.m_pWindow.IsDisposed ? (CDlgIOUsedPanel)panel : null;
     }
 
     /// <summary>
@@ -265,9 +269,9 @@ public partial class CMainFrame : CMDIFrameWnd
         {
             ((CDlgIndexerControlPanel)m_pIndexerControlPanel).GoOffline();
         }
-        if (m_pIOUsedPanel != null)
+        if (CLibraApp.AppPtr().GetIOUsedPanel() != null)
         {
-            ((CDlgIOUsedPanel)m_pIOUsedPanel).GoOffline();
+            CLibraApp.AppPtr().GetIOUsedPanel().GoOffline();
         }
         base.OnDestroy();
     }

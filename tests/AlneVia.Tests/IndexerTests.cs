@@ -49,6 +49,12 @@ public class IndexerTests : IDisposable
         Ui.Run(() => parent.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().First(b => b.Text == text).PerformClick());
     }
 
+    /// <summary>The editor's text box.</summary>
+    private static RichTextBox Text(CIndexerSequenceView view)
+    {
+        return (RichTextBox)view.GetEditor().Controls[0];
+    }
+
     private static string[] Items(ListBox list)
     {
         return Ui.Run(() => list.Items.Cast<string>().ToArray());
@@ -58,10 +64,9 @@ public class IndexerTests : IDisposable
     public void SequenceViewSavesAndPrintsTheDrivesSequence()
     {
         CIndexerSequenceView view = OpenSequence();
-        CTSequenceEditorControl editor = view.GetEditor();
-        Assert.StartsWith("HOME", editor.Sequence);
+        Assert.StartsWith("HOME", Text(view).Text);
         Assert.Equal("Clamp closed", view.GetSettings().Aliases["IN 3"]);
-        Ui.Run(() => editor.Sequence = "HOME\nOUT 4\nEND");
+        Ui.Run(() => Text(view).Text = "HOME\nOUT 4\nEND");
         Ui.Command(Resource.ID_FILE_SAVE);
         Assert.StartsWith("HOME\nOUT 4\nEND\n[aliases]\nIN 3=Clamp closed", File.ReadAllText(SequenceFile).Replace("\r", ""));
         string printed = Ui.Output(() => Ui.Frame.SendMessage(CWnd.WM_COMMAND, Resource.ID_FILE_PRINT, 0));
@@ -91,10 +96,10 @@ public class IndexerTests : IDisposable
     {
         CIndexerSequenceView view = OpenSequence();
         Func<uint, int> request = wParam => Ui.Run(() => view.SendMessage(Resource.WM_COMPILE_REQUEST, wParam, 0));
-        Ui.Run(() => view.GetEditor().Sequence = "HOME\nSPIN 3");
+        Ui.Run(() => Text(view).Text = "HOME\nSPIN 3");
         Assert.Equal(0, request(0));
         Assert.Equal(0, request(1));
-        Ui.Run(() => view.GetEditor().Sequence = "HOME\nMOVE 20\nEND");
+        Ui.Run(() => Text(view).Text = "HOME\nMOVE 20\nEND");
         Assert.Equal(0, request(0));
         Assert.Equal(1, request(2));
         Assert.Equal(1, request(0));
@@ -104,7 +109,7 @@ public class IndexerTests : IDisposable
     public void SaveAndCompileSavesThenReportsTheErrors()
     {
         CIndexerSequenceView view = OpenSequence();
-        Ui.Run(() => view.GetEditor().Sequence = "HOME\nSPIN\nEND");
+        Ui.Run(() => Text(view).Text = "HOME\nSPIN\nEND");
         bool reported = false;
         Ui.Run(() => Ui.Answer(DialogResult.OK, box => reported = true));
         Ui.Command(Resource.ID_INDEXER_SAVEANDCOMPILE);
@@ -251,7 +256,7 @@ public class IndexerTests : IDisposable
         Assert.Equal(new[] { "IN 3 Clamp closed: off", "OUT 2 Cutter: off" }, Items(list));
 
         // A saved sequence reaches the panel of its own drive only.
-        Ui.Run(() => view.GetEditor().Sequence = "IN 5\nEND");
+        Ui.Run(() => Text(view).Text = "IN 5\nEND");
         Ui.Run(() => panel.SendMessage(Resource.WM_DRIVE_CHANGED, 0, CDrive.ToLParam(Ui.Drive(2))));
         Assert.Equal(2, Items(list).Length);
         Ui.Command(Resource.ID_FILE_SAVE);

@@ -112,7 +112,7 @@ public class DriveViewTests
         Assert.Equal(2, Ui.App.GetDocTemplate(Resource.IDR_AFFINITYBACKGROUND).m_docList.Count);
         Ui.Run(() => ((CAffinityBackgroundView)frame.GetActiveView()).OnControlClosed(null, EventArgs.Empty));
         Assert.True(frame.m_pWindow.IsDisposed);
-        Assert.Equal(1, Ui.App.GetDocTemplate(Resource.IDR_AFFINITYBACKGROUND).m_docList.Count);
+        Assert.Single(Ui.App.GetDocTemplate(Resource.IDR_AFFINITYBACKGROUND).m_docList);
     }
 
     [Fact]
