@@ -10,7 +10,11 @@ using Xunit;
 /// <summary>The indexer: sequence view, feature dialogs, control panel and I/O used panel.</summary>
 public class IndexerTests : IDisposable
 {
-    private static readonly string SequenceFile = Path.Combine(Ui.DriveFolder, "winder.drv.seq");
+    private static string SequenceFile
+    {
+        get { return Path.Combine(Ui.DriveFolder, "winder.drv.seq"); }
+    }
+
     private readonly string m_Original = File.ReadAllText(SequenceFile);
 
     public void Dispose()

@@ -13,34 +13,71 @@ using Xunit;
 /// </summary>
 internal static class Ui
 {
-    public static readonly CLibraApp App;
-    public static readonly string DriveFolder = Path.Combine(Path.GetTempPath(), "AlneVia.Tests." + Guid.NewGuid().ToString("N"));
+    private static readonly object s_Lock = new object();
+    private static CLibraApp s_App;
+    private static string s_DriveFolder;
 
-    static Ui()
+    public static CLibraApp App
     {
-        Directory.CreateDirectory(DriveFolder);
-        string samples = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_part", "drives");
-        foreach (string file in Directory.GetFiles(samples))
+        get { Start(); return s_App; }
+    }
+
+    public static string DriveFolder
+    {
+        get { Start(); return s_DriveFolder; }
+    }
+
+    /// <summary>
+    /// Started here, not in a static constructor: under Mono the UI thread can block on a type that is
+    /// still being initialised while the constructor waits for it.
+    /// </summary>
+    private static void Start()
+    {
+        lock (s_Lock)
         {
-            File.Copy(file, Path.Combine(DriveFolder, Path.GetFileName(file)));
+            if (s_App != null)
+            {
+                return;
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "AlneVia.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string samples = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_part", "drives");
+            foreach (string file in Directory.GetFiles(samples))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            string[] drives = new[] { "winder.drv", "supplyfan.drv", "fieldsupply.drv" }.Select(d => Path.Combine(folder, d)).ToArray();
+            CLibraApp app = null;
+            Exception failure = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(delegate()
+            {
+                try
+                {
+                    ManagedSupport.InitializeTextRendering();
+                    app = new CLibraApp();
+                    app.InitInstance(drives);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                ready.Set();
+                if (failure == null)
+                {
+                    app.Run();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            if (!ready.WaitOne(TimeSpan.FromMinutes(2)) || failure != null)
+            {
+                throw new InvalidOperationException("The program did not start.", failure);
+            }
+            s_DriveFolder = folder;
+            s_App = app;
         }
-        // Read here: the UI thread must not touch this class while its static constructor runs.
-        string[] drives = new[] { "winder.drv", "supplyfan.drv", "fieldsupply.drv" }.Select(d => Path.Combine(DriveFolder, d)).ToArray();
-        CLibraApp app = null;
-        ManualResetEvent ready = new ManualResetEvent(false);
-        Thread thread = new Thread(delegate()
-        {
-            ManagedSupport.InitializeTextRendering();
-            app = new CLibraApp();
-            app.InitInstance(drives);
-            ready.Set();
-            app.Run();
-        });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.IsBackground = true;
-        thread.Start();
-        ready.WaitOne();
-        App = app;
     }
 
     public static CMainFrame Frame
@@ -88,18 +125,29 @@ internal static class Ui
         return ((ToolStrip)Find(parent, toolStrip)).Items[item];
     }
 
-    /// <summary>Answers the next modal dialog or message box on the UI thread; call it on that thread.</summary>
+    /// <summary>Answers the next modal dialog or message box on the UI thread; call it on that thread.
+    /// The answer is given again on each tick until that dialog has closed.</summary>
     public static void Answer(DialogResult result, Action<Form> read = null)
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+        Form dialog = null;
         timer.Tick += delegate
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-            if (dialog != null)
+            if (dialog == null)
             {
-                timer.Stop();
-                if (read != null) read(dialog);
+                dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dialog != null && read != null)
+                {
+                    read(dialog);
+                }
+            }
+            if (dialog != null && dialog.Visible)
+            {
                 dialog.DialogResult = result;
+            }
+            else if (dialog != null)
+            {
+                timer.Dispose();
             }
         };
         timer.Start();
