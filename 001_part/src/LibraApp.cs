@@ -269,9 +269,10 @@ public partial class CMainFrame : CMDIFrameWnd
         {
             ((CDlgIndexerControlPanel)m_pIndexerControlPanel).GoOffline();
         }
-        if (CLibraApp.AppPtr().GetIOUsedPanel() != null)
+        CDlgIOUsedPanel ioUsedPanel = CLibraApp.AppPtr().GetIOUsedPanel();
+        if (ioUsedPanel != null)
         {
-            CLibraApp.AppPtr().GetIOUsedPanel().GoOffline();
+            ioUsedPanel.GoOffline();
         }
         base.OnDestroy();
     }
