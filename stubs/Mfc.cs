@@ -349,11 +349,28 @@ public class CWinFormsView : CView
         m_pWindow.Size = m_pControl.Size;
         m_pControl.Dock = DockStyle.Fill;
         m_pWindow.Controls.Add(m_pControl);
+        OpenSplitButtonArrows(m_pControl);
     }
 
     public Control GetControl()
     {
         return m_pControl;
+    }
+
+    // Mono tests a split button's arrow against bounds whose top is 0, but in strip coordinates, so the arrow
+    // of a split button below the strip's top row never opens its drop-down; open it here when Mono missed it.
+    private static void OpenSplitButtonArrows(Control control)
+    {
+        ToolStrip strip = control as ToolStrip;
+        if (strip != null)
+            strip.MouseDown += (sender, e) =>
+            {
+                ToolStripSplitButton button = strip.GetItemAt(e.Location) as ToolStripSplitButton;
+                if (button != null && e.X >= button.DropDownButtonBounds.Left && !button.DropDownButtonBounds.Contains(e.Location))
+                    button.ShowDropDown();
+            };
+        foreach (Control child in control.Controls)
+            OpenSplitButtonArrows(child);
     }
 }
 
