@@ -363,14 +363,20 @@ public class CWinFormsView : CView
     {
         ToolStrip strip = control as ToolStrip;
         if (strip != null)
-            strip.MouseDown += (sender, e) =>
+        {
+            strip.MouseDown += delegate(object sender, MouseEventArgs e)
             {
                 ToolStripSplitButton button = strip.GetItemAt(e.Location) as ToolStripSplitButton;
                 if (button != null && e.X >= button.DropDownButtonBounds.Left && !button.DropDownButtonBounds.Contains(e.Location))
+                {
                     button.ShowDropDown();
+                }
             };
+        }
         foreach (Control child in control.Controls)
+        {
             OpenSplitButtonArrows(child);
+        }
     }
 }
 
