@@ -89,6 +89,13 @@ public class BackgroundViewTests
     }
 
     [Fact]
+    public void MentorCompareButtonComparesToDefaults()
+    {
+        ToolStripItem compare = Ui.Run(() => Ui.Item(Ui.View<CBackgroundView>(Resource.IDR_BACKGROUND, Ui.Drive(1)).GetBackgroundView(), "toolFaults", "btnCompareDefaults"));
+        Assert.Equal("host: Compare to defaults (Winder)", Ui.Output(((ToolStripSplitButton)compare).PerformButtonClick).Trim());
+    }
+
+    [Fact]
     public void MentorWizardButtonAsksForMigration()
     {
         ToolStripItem wizard = Ui.Run(() => Ui.Item(Ui.View<CBackgroundView>(Resource.IDR_BACKGROUND, Ui.Drive(1)).GetBackgroundView(), "toolStripConfigure", "btnWizard"));

@@ -747,6 +747,7 @@ namespace FenveZa.AlneVia.BackgroundView.MentorMP
             this.btnCompareDefaults.ForeColor = System.Drawing.Color.Black;
             this.btnCompareDefaults.Image = global::FenveZa.AlneVia.BackgroundView.Properties.Resources.spread_sheet_zoom_32;
             this.btnCompareDefaults.Margin = new System.Windows.Forms.Padding(4);
+            this.btnCompareDefaults.ButtonClick += new System.EventHandler(this.menuCompareDefaults_Click);
             this.btnCompareDefaults.Name = "btnCompareDefaults";
 
             // menuCompareDefaults
