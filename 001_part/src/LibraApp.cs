@@ -35,6 +35,12 @@ public partial class CLibraApp : CWinApp, ICTSoftApplication
             Console.Error.WriteLine("Usage: AlneVia.exe [/lang:CODE] DRIVEFILE...");
             return false;
         }
+        string missing = driveFiles.Find(delegate(string driveFile) { return !File.Exists(driveFile); });
+        if (missing != null)
+        {
+            Console.Error.WriteLine("Cannot open drive file: " + missing);
+            return false;
+        }
         m_Config = new CConfig(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AlneVia", "AlneVia.cfg"));
         ManagedSupport.RegisterDocTemplates();
         m_pProject = new CProject(driveFiles);

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -25,6 +26,19 @@ public class StartTests
             Assert.NotNull(Ui.View<CMentorFCBackgroundView>(Resource.IDR_MENTORFCBACKGROUND, Ui.Drive(3)));
             Assert.Same(Ui.Drive(1), Ui.App.GetDrive());
         });
+    }
+
+    [Fact]
+    public void StartWithAMissingDriveFileSaysSoAndExits()
+    {
+        ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlneVia.exe") + "\" nosuch.drv") { UseShellExecute = false, RedirectStandardError = true };
+        using (Process process = Process.Start(start))
+        {
+            string error = process.StandardError.ReadToEnd();
+            process.WaitForExit();
+            Assert.Equal(1, process.ExitCode);
+            Assert.Equal("Cannot open drive file: nosuch.drv", error.Trim());
+        }
     }
 
     [Fact]
