@@ -41,7 +41,7 @@ internal static class Ui
             }
             string folder = Path.Combine(Path.GetTempPath(), "AlneVia.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string samples = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_part", "drives");
+            string samples = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "AlneVia", "drives");
             foreach (string file in Directory.GetFiles(samples))
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
