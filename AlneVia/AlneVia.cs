@@ -34,7 +34,7 @@ internal static class ManagedSupport
         }
         catch (Exception)
         {
-            Debug.WriteLine(string.Concat("Unable to set culture info to: ", langCode));
+            Debug.WriteLine("Unable to set culture info to: " + langCode);
         }
     }
 
@@ -61,12 +61,12 @@ internal static class ManagedSupport
         CWinApp app = CLibraApp.AppPtr();
         // Each template pairs a resource ID with a document, frame and view class. All views
         // except the sequence view share CBaseDocument.
-        app.AddDocTemplate(new CMultiDocTemplate(1183, CIndexerSequenceDoc.ThisClass, CChildFrame.ThisClass, CIndexerSequenceView.ThisClass));
-        app.AddDocTemplate(new CMultiDocTemplate(2013, CBaseDocument.ThisClass, CChildFrame.ThisClass, CFaultsAndStatusView.ThisClass));
-        app.AddDocTemplate(new CMultiDocTemplate(2026, CBaseDocument.ThisClass, CChildFrame.ThisClass, CIOView.ThisClass));
-        app.AddDocTemplate(new CMultiDocTemplate(2025, CBaseDocument.ThisClass, CChildFrame.ThisClass, CBackgroundView.ThisClass));
-        app.AddDocTemplate(new CMultiDocTemplate(2024, CBaseDocument.ThisClass, CChildFrame.ThisClass, CAffinityBackgroundView.ThisClass));
-        app.AddDocTemplate(new CMultiDocTemplate(2027, CBaseDocument.ThisClass, CChildFrame.ThisClass, CMentorFCBackgroundView.ThisClass));
+        app.AddDocTemplate(new CMultiDocTemplate(Resource.IDR_INDEXERSEQUENCE, CIndexerSequenceDoc.ThisClass, CChildFrame.ThisClass, CIndexerSequenceView.ThisClass));
+        app.AddDocTemplate(new CMultiDocTemplate(Resource.IDR_FAULTSANDSTATUS, CBaseDocument.ThisClass, CChildFrame.ThisClass, CFaultsAndStatusView.ThisClass));
+        app.AddDocTemplate(new CMultiDocTemplate(Resource.IDR_IOVIEW, CBaseDocument.ThisClass, CChildFrame.ThisClass, CIOView.ThisClass));
+        app.AddDocTemplate(new CMultiDocTemplate(Resource.IDR_BACKGROUND, CBaseDocument.ThisClass, CChildFrame.ThisClass, CBackgroundView.ThisClass));
+        app.AddDocTemplate(new CMultiDocTemplate(Resource.IDR_AFFINITYBACKGROUND, CBaseDocument.ThisClass, CChildFrame.ThisClass, CAffinityBackgroundView.ThisClass));
+        app.AddDocTemplate(new CMultiDocTemplate(Resource.IDR_MENTORFCBACKGROUND, CBaseDocument.ThisClass, CChildFrame.ThisClass, CMentorFCBackgroundView.ThisClass));
     }
 }
 
@@ -158,7 +158,7 @@ public partial class CIndexerManager
                 }
                 // Of the four dialogs, only unidirectional corrections notify all views, with hint
                 // 1334 and the drive, after saving.
-                CLibraApp.AppPtr().UpdateAllViews(null, 1334, drive);
+                CLibraApp.AppPtr().UpdateAllViews(null, Resource.HINT_DRIVE_PROPERTIES_CHANGED, drive);
             }
         }
         return true;
@@ -187,8 +187,6 @@ public partial class CIndexerManager
 
 public partial class CWinFormsView2
 {
-    protected const uint WM_CLOSE = 0x0010;
-
     public COleControlSite GetControlSite()
     {
         COleControlSite site = null;
@@ -389,15 +387,14 @@ public partial class CFaultsAndStatusView
         CLibraApp app = CLibraApp.AppPtr();
         // The size is stored in the config as 1 or 0. This runs before base.OnDestroy, while the
         // faults control still exists.
-        int largeSize = GetFaultsControl().LargeSize ? 1 : 0;
-        app.m_Config.SetItem(CConfig.T_ITEMS.FaultsLargeSize, (uint)largeSize);
+        app.m_Config.SetItem(CConfig.T_ITEMS.FaultsLargeSize, GetFaultsControl().LargeSize ? 1u : 0u);
         base.OnDestroy();
     }
 
     protected override void OnUpdate(CView pSender, int lHint, CObject pHint)
     {
         CBaseDocument doc = (CBaseDocument)GetDocument();
-        if (lHint == 1313)
+        if (lHint == Resource.HINT_FAULTS_CHANGED)
         {
             // A null hint refreshes every faults view; otherwise only the view for that drive
             // refreshes.
@@ -406,7 +403,7 @@ public partial class CFaultsAndStatusView
                 UpdateFaults(doc.GetDrive(), m_strTitle);
             }
         }
-        else if (lHint == 1314 && m_bControlReady && ((CDriveStatusHint)pHint).m_pDrive == doc.GetDrive())
+        else if (lHint == Resource.HINT_DRIVE_STATUS && m_bControlReady && ((CDriveStatusHint)pHint).m_pDrive == doc.GetDrive())
         {
             if (((CDriveStatusHint)pHint).m_nStatus == 1)
             {
@@ -522,9 +519,9 @@ public partial class CIndexerSequenceView
         editor.ExtraWidth = width + 1;
         // If the setter leaves ExtraWidth unchanged, it is at its limit and the toggle wraps to 0.
         // For example, if the editor caps it at 2, presses go 0, 1, 2, 0.
-        if (GetEditor().ExtraWidth == width)
+        if (editor.ExtraWidth == width)
         {
-            GetEditor().ExtraWidth = 0;
+            editor.ExtraWidth = 0;
         }
     }
 
@@ -598,7 +595,7 @@ public partial class CDlgIndexerControlPanel
                 // Posted so the status is handled after OnInitDialog returns. wParam 1 is the same
                 // status value the faults view treats as online. In the fallback branch above,
                 // nothing is posted.
-                PostMessage(1314, 1, CDrive.ToLParam(m_pDrive));
+                PostMessage(Resource.WM_DRIVE_STATUS, 1, CDrive.ToLParam(m_pDrive));
             }
         }
         return 1;
@@ -617,10 +614,9 @@ public partial class CDlgIndexerControlPanel
 
     public void GoOffline()
     {
-        COnlineOperationControlWrapper wrapper = m_OnlineOperation;
-        if (wrapper.IsOnline)
+        if (m_OnlineOperation.IsOnline)
         {
-            wrapper.GoOffline();
+            m_OnlineOperation.GoOffline();
         }
     }
 
@@ -653,7 +649,7 @@ public partial class CDlgIndexerControlPanel
         SetDrive(m_pDrive, true);
         // SetDrive runs first, with its flag true this time, and then the status message is
         // queued.
-        PostMessage(1314, 1, CDrive.ToLParam(m_pDrive));
+        PostMessage(Resource.WM_DRIVE_STATUS, 1, CDrive.ToLParam(m_pDrive));
     }
 }
 
@@ -670,7 +666,7 @@ public partial class CDlgIOUsedPanel
     {
         // Default erasing happens only while the I/O control is hidden. When it is shown, nothing
         // is painted.
-        if (!((Control)m_IOUsedControl).Visible)
+        if (!m_IOUsedControl.Visible)
         {
             return Default();
         }
