@@ -38,7 +38,7 @@ namespace FenveZa.AlneVia.BackgroundView.MentorMPFC
             // Set the drive name and view 
             OnDrivePropertiesChanged();
 
-            CloseView += new EventHandler(MentorBackgroundView_CloseView);
+            CloseView += new EventHandler(MentorFCBackgroundView_CloseView);
 
             // set up the control on/off state 
             OnlineStateChange(Online);
@@ -50,7 +50,7 @@ namespace FenveZa.AlneVia.BackgroundView.MentorMPFC
             }
         }
 
-        void MentorBackgroundView_CloseView(object sender, EventArgs e)
+        void MentorFCBackgroundView_CloseView(object sender, EventArgs e)
         {
         }
 
@@ -177,21 +177,21 @@ namespace FenveZa.AlneVia.BackgroundView.MentorMPFC
         {
             // Remembers whether the drive was already online, so a connection made here is closed
             // afterwards, and one the user opened is left open.
-            bool hit = mDrive.IsOnline;
-            if (!hit) mDrive.GoOnline(OnlineBehaviour.WaitConnect | OnlineBehaviour.DriveIsDefault | OnlineBehaviour.DriveInDatabase);
+            bool wasOnline = mDrive.IsOnline;
+            if (!wasOnline) mDrive.GoOnline(OnlineBehaviour.WaitConnect | OnlineBehaviour.DriveIsDefault | OnlineBehaviour.DriveInDatabase);
             // GoOnline may fail to connect, so the transfer runs only if the drive actually came
             // online.
             if (mDrive.IsOnline) mDrive.TransferDlg(true);
-            if (!hit) mDrive.GoOffline();
+            if (!wasOnline) mDrive.GoOffline();
         }
 
         private void btnDownload_Click(object sender, EventArgs e)
         {
             // Same temporary connection pattern as upload; only the transfer direction differs.
-            bool hit = mDrive.IsOnline;
-            if (!hit) mDrive.GoOnline(OnlineBehaviour.WaitConnect | OnlineBehaviour.DriveIsDefault | OnlineBehaviour.DriveInDatabase);
+            bool wasOnline = mDrive.IsOnline;
+            if (!wasOnline) mDrive.GoOnline(OnlineBehaviour.WaitConnect | OnlineBehaviour.DriveIsDefault | OnlineBehaviour.DriveInDatabase);
             if (mDrive.IsOnline) mDrive.TransferDlg(false);
-            if (!hit) mDrive.GoOffline();
+            if (!wasOnline) mDrive.GoOffline();
         }
     }
 }
